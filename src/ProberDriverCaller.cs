@@ -1,4 +1,5 @@
 using System;
+using System.Threading;
 
 namespace Agilent.B1500.Test.Bench.Utilities
 {
@@ -30,8 +31,8 @@ namespace Agilent.B1500.Test.Bench.Utilities
 
                 ie.Path = args[0];
                 ie.Start();
-                // A timeout of -1 waits with no limit, so this call blocks until the driver exits.
-                ie.WaitForExit(-1, out response);
+                // This call blocks until the driver exits.
+                ie.WaitForExit(Timeout.Infinite, out response);
 
                 if (response == null)
                 {

@@ -21,7 +21,7 @@ namespace Agilent.B1500.Test.Bench.Utilities
         }
 
         // A driver answers on its standard output and exits 0, or 1 when its user clicked 'Stop';
-        // any other exit, or none within the timeout (-1: no limit), leaves response null.
+        // any other exit, or none within the timeout (Timeout.Infinite: no limit), leaves response null.
         public void WaitForExit(int timeout, out IterationExecutableResponse response)
         {
             response = null;
